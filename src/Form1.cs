@@ -45,6 +45,8 @@ namespace WindowsFormsApplication1
               sr1.BaseStream.Seek(0, SeekOrigin.Begin);
               //先找到第一条有效记录，用来对比
               int contrast = 0;
+              // sum is the 1-based physical line number of str, '#' lines before it included.
+              int sum = 1;
               string str = sr1.ReadLine();
               while (str != null)
               {
@@ -56,12 +58,14 @@ namespace WindowsFormsApplication1
                       break;
                   }
                   else
+                  {
                       str = sr1.ReadLine();
+                      sum++;
+                  }
               }
 
-              // sum is the 1-based physical line number of str. The reference line itself is
-              // compared again, always matches, and keeps the numbering in step with the file.
-              int sum = 1;
+              // The reference line itself is compared again, always matches, and keeps the
+              // numbering in step with the file.
               //逐行开始读取和对比
                while (str != null)
                 {
