@@ -177,8 +177,7 @@ namespace WindowsFormsApplication1
                     }
                     
                 // Any file without a case keeps index -1, so the first data line throws
-                // IndexOutOfRangeException. The catch below then throws again, because it indexes
-                // with -1 as well.
+                // IndexOutOfRangeException, and the catch below quotes that whole line.
                 default:
                     {
                         index = -1;
@@ -220,9 +219,10 @@ namespace WindowsFormsApplication1
             }
             catch (Exception ex)
             {
-                // str is still the failing line here, so the offending field can be quoted. If the
-                // failure happened at a point where str is null, this line itself throws.
-                System.Windows.Forms.MessageBox.Show("第" + temp + "行有错误，请在文本中搜索检查下 “" + str.Split('\t')[index] + "”这个字符串！另外，错误信息：" + ex.Message.ToString());
+                // str is still the failing line here, so the offending field is quoted, or the whole
+                // line where the row has no such field. If the failure happened at a point where str
+                // is null, this line itself throws.
+                System.Windows.Forms.MessageBox.Show("第" + temp + "行有错误，请在文本中搜索检查下 “" + (index >= 0 && index < str.Split('\t').Length ? str.Split('\t')[index] : str) + "”这个字符串！另外，错误信息：" + ex.Message.ToString());
             }
             finally
             {

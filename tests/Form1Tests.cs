@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -29,11 +31,24 @@ namespace WindowsFormsApplication1
             try
             {
                 using (Form1 form = new Form1())
+                using (Timer timer = new Timer { Interval = 100 })
                 {
+                    // A message box is closed by the timer, which ticks inside its modal loop; its
+                    // text, kept by Mono's message-box form in msgbox_text, follows the list's lines.
+                    List<string> boxes = new List<string>();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                        {
+                            boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
                     form.Show();
                     if (item != null) ((ComboBox)form.Controls[comboBox]).SelectedItem = item;
                     ((Button)form.Controls[button]).PerformClick();
-                    return ((ListBox)form.Controls["listBox1"]).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    return ((ListBox)form.Controls["listBox1"]).Items.Cast<object>().Select(o => o.ToString()).Concat(boxes).ToArray();
                 }
             }
             finally
@@ -58,6 +73,9 @@ namespace WindowsFormsApplication1
             string enemy = "#编号\nx\tx\t3\nx\tx\t1\nx\tx\t3\n";
             Assert.Equal(new[] { "3重复" }, Check("comboBox2", "button10", "enemy.txt", "enemy.txt", enemy));
             Assert.Equal(new[] { NothingFound }, Check("comboBox2", "button10", "msg.txt", "msg.txt", "#编号\n1\ta\n2\ta\n"));
+            // A row too short to hold the ID column is named in a message box, the whole line quoted.
+            Assert.Equal(new[] { "第3行有错误，请在文本中搜索检查下 “x\tx”这个字符串！另外，错误信息：Index was outside the bounds of the array." },
+                Check("comboBox2", "button10", "enemy.txt", "enemy.txt", "#编号\nx\tx\t3\nx\tx\n"));
         }
 
         // The target table has only ID 5. The source rows hold, in their reference slots: 5 then
