@@ -286,8 +286,8 @@ namespace WindowsFormsApplication1
                         bFind = false;
                         // Unlike the other checks, an empty or "0" enemyai reference in column 8
                         // is not skipped, so it is reported unless enemyai has an ID of exactly
-                        // that text.
-                        enemyAIStr = str2.Split('\t')[8].ToString();
+                        // that text. A row that ends before column 8 counts as empty.
+                        enemyAIStr = str2.Split('\t').Length > 8 ? str2.Split('\t')[8] : "";
                         // A linear scan per reference makes each check take (source rows × target
                         // rows) time.
                         for (int i = 0; i < al.Count; i++)
@@ -327,7 +327,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[2]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add((str1.Split('\t')[2]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -340,9 +340,8 @@ namespace WindowsFormsApplication1
                     if (!str2.Contains("#"))
                     {
                         // Columns 5 to 14 of group hold up to ten enemy IDs, matched against
-                        // column 2 of enemy. A row with fewer than 15 fields throws
-                        // IndexOutOfRangeException, which nothing here catches.
-                        for (int j = 5; j < 15; j++)
+                        // column 2 of enemy. Slots past the end of a shorter row are unused.
+                        for (int j = 5; j < 15 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
                             enemyStr = str2.Split('\t')[j].ToString();
@@ -386,7 +385,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[2]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add((str1.Split('\t')[2]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -400,7 +399,7 @@ namespace WindowsFormsApplication1
                     {
                         // Columns 14 to 22 of encount, nine slots, are matched against the group
                         // ID in column 2 of group.
-                        for (int j = 14; j < 23; j++)
+                        for (int j = 14; j < 23 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
                             enemyStr = str2.Split('\t')[j].ToString();
@@ -457,7 +456,7 @@ namespace WindowsFormsApplication1
                     {
                         // Only column 49 of dungeonconf is checked against the encount ID in
                         // column 0.
-                        for (int j = 49; j < 50; j++)
+                        for (int j = 49; j < 50 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
                             enemyStr = str2.Split('\t')[j].ToString();
@@ -500,7 +499,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[3]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add((str1.Split('\t')[3]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -514,7 +513,7 @@ namespace WindowsFormsApplication1
                     {
                         // Every second column from 101 to 115, eight slots, is checked against the
                         // npc ID in column 3. The columns between them are not read.
-                        for (int j = 101; j < 117;j+=2)
+                        for (int j = 101; j < 117 && j < str2.Split('\t').Length;j+=2)
                         {
                             bFind = false;
                             npcStr = str2.Split('\t')[j].ToString();
@@ -557,7 +556,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[1]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 1) al.Add((str1.Split('\t')[1]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -570,7 +569,7 @@ namespace WindowsFormsApplication1
                     if (!str2.Contains("#"))
                     {
                         // Only column 3 of enemy is checked against the enemybase ID in column 1.
-                        for (int j = 3; j < 4; j ++)
+                        for (int j = 3; j < 4 && j < str2.Split('\t').Length; j ++)
                         {
                             bFind = false;
                             enemyBaseStr = str2.Split('\t')[j].ToString();
@@ -613,7 +612,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[3]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add((str1.Split('\t')[3]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -626,7 +625,7 @@ namespace WindowsFormsApplication1
                     if (!str2.Contains("#"))
                     {
                         // Columns 21 to 30 of enemyai are checked against the tech ID in column 3.
-                        for (int j = 21; j < 31; j ++ )
+                        for (int j = 21; j < 31 && j < str2.Split('\t').Length; j ++ )
                         {
                             bFind = false;
                             techStr = str2.Split('\t')[j].ToString();
@@ -671,7 +670,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[11]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 11) al.Add((str1.Split('\t')[11]));
                     str1 = sr1.ReadLine();
                 }
 
@@ -685,7 +684,7 @@ namespace WindowsFormsApplication1
                     {
                         // Columns 13 to 22 of enemy are checked against the itemset ID in column
                         // 11.
-                        for (int j = 13; j < 23; j++)
+                        for (int j = 13; j < 23 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
                             dropStr = str2.Split('\t')[j].ToString();

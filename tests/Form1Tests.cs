@@ -78,15 +78,17 @@ namespace WindowsFormsApplication1
                 Check("comboBox2", "button10", "enemy.txt", "enemy.txt", "#编号\nx\tx\t3\nx\tx\n"));
         }
 
-        // The target table has only ID 5. The source rows hold, in their reference slots: 5 then
-        // "0"s; "" then 6 last; all "0"; all "". Only 6 is missing, but enemy→enemyai skips no
-        // empty or "0" reference.
+        // The target table has only ID 5, and a row too short for its ID column. The source rows
+        // hold, in their reference slots: 5 then "0"s; "" then 6 last; all "0"; all ""; and last a
+        // row that ends before its first slot. Only 6 is missing, but enemy→enemyai skips no empty
+        // or "0" reference, and takes an absent one as empty.
         [Theory]
         [InlineData("检查enemyai的tech引用", "tech.txt", 3, "enemyai.txt", 0, 21, 1, 30, "enemyai编号K:引用编号为6的tech不存在")]
         [InlineData("检查enemy的itemset引用", "itemset.txt", 11, "enemy.txt", 2, 13, 1, 22, "enemy编号K:引用编号为6的itemset不存在")]
         [InlineData("检查enemy的enemybase引用", "enemybase.txt", 1, "enemy.txt", 2, 3, 1, 3, "enemy编号K:引用编号为6的enemybase不存在")]
         [InlineData("检查enemy的enemyai引用", "enemyai.txt", 0, "enemy.txt", 2, 8, 1, 8,
-            "enemy行号3:引用编号为6的enemyai不存在", "enemy行号4:引用编号为0的enemyai不存在", "enemy行号5:引用编号为的enemyai不存在")]
+            "enemy行号3:引用编号为6的enemyai不存在", "enemy行号4:引用编号为0的enemyai不存在", "enemy行号5:引用编号为的enemyai不存在",
+            "enemy行号6:引用编号为的enemyai不存在")]
         [InlineData("检查group的enemy引用", "enemy.txt", 2, "group.txt", 2, 5, 1, 14, "group编号K:引用编号为6的enemy不存在")]
         [InlineData("检查encount的group引用", "group.txt", 2, "encount.txt", 0, 14, 1, 22, "encount编号K:引用编号为6的group不存在")]
         [InlineData("检查dungeonconf的encount引用", "encount.txt", 0, "dungeonconf.txt", 0, 49, 1, 49, "K:引用编号为6的encount不存在")]
@@ -104,8 +106,9 @@ namespace WindowsFormsApplication1
                 if (at >= 0) fields[at] = value;
                 return string.Join("\t", fields) + "\n";
             };
-            string sourceTable = "#编号\n" + row("0", firstSlot, "5") + row("", lastSlot, "6") + row("0", -1, null) + row("", -1, null);
-            string targetTable = "#编号\n" + string.Join("\t", Enumerable.Repeat("x", idColumn).Concat(new[] { "5" })) + "\n";
+            string sourceTable = "#编号\n" + row("0", firstSlot, "5") + row("", lastSlot, "6") + row("0", -1, null) + row("", -1, null)
+                + string.Join("\t", Enumerable.Repeat("x", firstSlot)) + "\n";
+            string targetTable = "#编号\n" + string.Join("\t", Enumerable.Repeat("x", idColumn).Concat(new[] { "5" })) + "\nx\n";
             Assert.Equal(expected, Check("comboBox3", "button11", relation, target, targetTable, source, sourceTable));
         }
     }
