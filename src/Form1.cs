@@ -45,8 +45,8 @@ namespace WindowsFormsApplication1
               sr1.BaseStream.Seek(0, SeekOrigin.Begin);
               //先找到第一条有效记录，用来对比
               int contrast = 0;
-              // sum is the 1-based physical line number of str, '#' lines before it included.
-              int sum = 1;
+              // lineNumber is the 1-based physical line number of str, '#' lines before it included.
+              int lineNumber = 1;
               string str = sr1.ReadLine();
               while (str != null)
               {
@@ -60,7 +60,7 @@ namespace WindowsFormsApplication1
                   else
                   {
                       str = sr1.ReadLine();
-                      sum++;
+                      lineNumber++;
                   }
               }
 
@@ -71,9 +71,9 @@ namespace WindowsFormsApplication1
                 {
                     // Example: with a first data row of 12 fields, a later row of 11 fields is
                     // reported as "line N differs", where N counts comment lines too.
-                    if ((str.Split('\t')).Length != contrast&&!str.Contains("#"))listBox1.Items.Add("第"+sum+"行与对比行不同，请检查格式是否正确！");
+                    if ((str.Split('\t')).Length != contrast&&!str.Contains("#"))listBox1.Items.Add("第"+lineNumber+"行与对比行不同，请检查格式是否正确！");
                     str = sr1.ReadLine();
-                    sum++;
+                    lineNumber++;
                 }
                if(listBox1.Items.Count==0)listBox1.Items.Add("============没有检测到不正常行============");
                // The handles are closed only on the normal path, so an exception thrown earlier
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1
             // in the reference checks below, for example column 11 of itemset and column 2 of
             // group and enemy.
             int index = -1;
-            int temp=1;
+            int lineNumber=1;
             switch (comboBox2.SelectedItem.ToString())
             {
                 case  "itemset.txt":
@@ -185,8 +185,8 @@ namespace WindowsFormsApplication1
                     }
             }
 
-            // temp is the 1-based line number of str, counting '#' lines, so the error message
-            // points at the physical line being parsed.
+            // lineNumber is the 1-based line number of str, counting '#' lines, so the error
+            // message points at the physical line being parsed.
             string str = sr1.ReadLine();
             ArrayList al = new ArrayList();
             try
@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
                 // throws as well.
                 if(!str.Contains("#")) al.Add(Convert.ToInt32((str.Split('\t')[index])));
                 str = sr1.ReadLine();
-                temp++;
+                lineNumber++;
             }
 
             //进行排序
@@ -222,7 +222,7 @@ namespace WindowsFormsApplication1
                 // str is still the failing line here, so the offending field is quoted, or the whole
                 // line where the row has no such field. If the failure happened at a point where str
                 // is null, this line itself throws.
-                System.Windows.Forms.MessageBox.Show("第" + temp + "行有错误，请在文本中搜索检查下 “" + (index >= 0 && index < str.Split('\t').Length ? str.Split('\t')[index] : str) + "”这个字符串！另外，错误信息：" + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("第" + lineNumber + "行有错误，请在文本中搜索检查下 “" + (index >= 0 && index < str.Split('\t').Length ? str.Split('\t')[index] : str) + "”这个字符串！另外，错误信息：" + ex.Message.ToString());
             }
             finally
             {
@@ -276,7 +276,7 @@ namespace WindowsFormsApplication1
                 }
 
                 string str2 = sr2.ReadLine();
-                int sum = 1;
+                int lineNumber = 1;
                 string enemyAIStr = "";
                 bool bFind = false;
                 while (str2 != null)
@@ -298,11 +298,11 @@ namespace WindowsFormsApplication1
                                 break;
                             }
                         }
-                        // sum is the physical line number in enemy.txt, counting '#' lines.
-                        if(!bFind) listBox1.Items.Add("enemy行号" + sum + ":引用编号为"+enemyAIStr+"的enemyai不存在");
+                        // lineNumber is the physical line number in enemy.txt, counting '#' lines.
+                        if(!bFind) listBox1.Items.Add("enemy行号" + lineNumber + ":引用编号为"+enemyAIStr+"的enemyai不存在");
                     }
                     str2 = sr2.ReadLine();
-                    sum++;
+                    lineNumber++;
                 }
                 fs1.Close();
                 sr1.Close();
