@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
                 }
 
                 string str2 = sr2.ReadLine();
-                string enemyStr = "";
+                string groupStr = "";
                 bool bFind = false;
 
                 while (str2 != null)
@@ -402,18 +402,18 @@ namespace WindowsFormsApplication1
                         for (int j = 14; j < 23 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            enemyStr = str2.Split('\t')[j].ToString();
-                            if (enemyStr != "" && enemyStr != "0")
+                            groupStr = str2.Split('\t')[j].ToString();
+                            if (groupStr != "" && groupStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
                                 {
-                                    if (enemyStr == al[i].ToString())
+                                    if (groupStr == al[i].ToString())
                                     {
                                         bFind = true;
                                         break;
                                     }
                                 }
-                                if (!bFind) listBox1.Items.Add("encount编号" + str2.Split('\t')[0] + ":引用编号为" + enemyStr + "的group不存在");
+                                if (!bFind) listBox1.Items.Add("encount编号" + str2.Split('\t')[0] + ":引用编号为" + groupStr + "的group不存在");
                             }
                         }
                     }
@@ -447,7 +447,7 @@ namespace WindowsFormsApplication1
                 }
 
                 string str2 = sr2.ReadLine();
-                string enemyStr = "";
+                string encountStr = "";
                 bool bFind = false;
 
                 while (str2 != null)
@@ -459,18 +459,18 @@ namespace WindowsFormsApplication1
                         for (int j = 49; j < 50 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            enemyStr = str2.Split('\t')[j].ToString();
-                            if (enemyStr != "" && enemyStr != "0")
+                            encountStr = str2.Split('\t')[j].ToString();
+                            if (encountStr != "" && encountStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
                                 {
-                                    if (enemyStr == al[i].ToString())
+                                    if (encountStr == al[i].ToString())
                                     {
                                         bFind = true;
                                         break;
                                     }
                                 }
-                                if (!bFind) listBox1.Items.Add(str2.Split('\t')[0] + ":引用编号为" + enemyStr + "的encount不存在");
+                                if (!bFind) listBox1.Items.Add(str2.Split('\t')[0] + ":引用编号为" + encountStr + "的encount不存在");
                             }
                         }
                     }
