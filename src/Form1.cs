@@ -208,10 +208,6 @@ namespace WindowsFormsApplication1
             //比对已经排好序的arraylist
             for (int i = 0; i < al.Count - 1;i++)
             {
-                // These two conversions discard their results and have no effect on the comparison
-                // below.
-                Convert.ToInt32(al[i]);
-                Convert.ToInt32(al[i + 1]);
                 if (Convert.ToInt32(al[i]) == Convert.ToInt32(al[i + 1]))
                     listBox1.Items.Add(al[i] + "重复");
             }
