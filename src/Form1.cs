@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Windows.Forms;
-using System.Security.Cryptography;
 using System.IO;
 namespace WindowsFormsApplication1
 {
@@ -54,7 +53,7 @@ namespace WindowsFormsApplication1
                   {
                       // If every line contains '#', contrast stays 0 and str ends as null, so the
                       // loop below never runs and the check reports no bad rows.
-                      contrast = (str.Split('\t')).Length;
+                      contrast = str.Split('\t').Length;
                       break;
                   }
                   else
@@ -71,7 +70,7 @@ namespace WindowsFormsApplication1
                 {
                     // Example: with a first data row of 12 fields, a later row of 11 fields is
                     // reported as "line N differs", where N counts comment lines too.
-                    if ((str.Split('\t')).Length != contrast&&!str.Contains("#"))listBox1.Items.Add("第"+lineNumber+"行与对比行不同，请检查格式是否正确！");
+                    if (str.Split('\t').Length != contrast&&!str.Contains("#"))listBox1.Items.Add("第"+lineNumber+"行与对比行不同，请检查格式是否正确！");
                     str = sr1.ReadLine();
                     lineNumber++;
                 }
@@ -197,7 +196,7 @@ namespace WindowsFormsApplication1
                 // Convert.ToInt32 throws on an empty or non-numeric ID, and on one beyond Int32
                 // range, and the catch then reports that line. A row shorter than index+1 fields
                 // throws as well.
-                if(!str.Contains("#")) al.Add(Convert.ToInt32((str.Split('\t')[index])));
+                if(!str.Contains("#")) al.Add(Convert.ToInt32(str.Split('\t')[index]));
                 str = sr1.ReadLine();
                 lineNumber++;
             }
@@ -218,7 +217,7 @@ namespace WindowsFormsApplication1
                 // str is still the failing line here, so the offending field is quoted, or the whole
                 // line where the row has no such field. If the failure happened at a point where str
                 // is null, this line itself throws.
-                System.Windows.Forms.MessageBox.Show("第" + lineNumber + "行有错误，请在文本中搜索检查下 “" + (index >= 0 && index < str.Split('\t').Length ? str.Split('\t')[index] : str) + "”这个字符串！另外，错误信息：" + ex.Message.ToString());
+                System.Windows.Forms.MessageBox.Show("第" + lineNumber + "行有错误，请在文本中搜索检查下 “" + (index >= 0 && index < str.Split('\t').Length ? str.Split('\t')[index] : str) + "”这个字符串！另外，错误信息：" + ex.Message);
             }
             finally
             {
@@ -267,7 +266,7 @@ namespace WindowsFormsApplication1
                 {
                     // IDs are compared as text, so "07" does not match "7", and trailing spaces
                     // count.
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[0]));
+                    if (!str1.Contains("#")) al.Add(str1.Split('\t')[0]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -323,7 +322,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add((str1.Split('\t')[2]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add(str1.Split('\t')[2]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -340,7 +339,7 @@ namespace WindowsFormsApplication1
                         for (int j = 5; j < 15 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            enemyStr = str2.Split('\t')[j].ToString();
+                            enemyStr = str2.Split('\t')[j];
                             // Empty and "0" mean an unused slot and are never looked up.
                             if (enemyStr != "" && enemyStr != "0")
                             {
@@ -381,7 +380,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add((str1.Split('\t')[2]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 2) al.Add(str1.Split('\t')[2]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -398,7 +397,7 @@ namespace WindowsFormsApplication1
                         for (int j = 14; j < 23 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            groupStr = str2.Split('\t')[j].ToString();
+                            groupStr = str2.Split('\t')[j];
                             if (groupStr != "" && groupStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
@@ -438,7 +437,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#")) al.Add((str1.Split('\t')[0]));
+                    if (!str1.Contains("#")) al.Add(str1.Split('\t')[0]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -455,7 +454,7 @@ namespace WindowsFormsApplication1
                         for (int j = 49; j < 50 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            encountStr = str2.Split('\t')[j].ToString();
+                            encountStr = str2.Split('\t')[j];
                             if (encountStr != "" && encountStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
@@ -495,7 +494,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add((str1.Split('\t')[3]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add(str1.Split('\t')[3]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -512,7 +511,7 @@ namespace WindowsFormsApplication1
                         for (int j = 101; j < 117 && j < str2.Split('\t').Length;j+=2)
                         {
                             bFind = false;
-                            npcStr = str2.Split('\t')[j].ToString();
+                            npcStr = str2.Split('\t')[j];
                             if (npcStr != "" && npcStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
@@ -552,7 +551,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 1) al.Add((str1.Split('\t')[1]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 1) al.Add(str1.Split('\t')[1]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -568,7 +567,7 @@ namespace WindowsFormsApplication1
                         for (int j = 3; j < 4 && j < str2.Split('\t').Length; j ++)
                         {
                             bFind = false;
-                            enemyBaseStr = str2.Split('\t')[j].ToString();
+                            enemyBaseStr = str2.Split('\t')[j];
                             if (enemyBaseStr != "" && enemyBaseStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
@@ -608,7 +607,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add((str1.Split('\t')[3]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 3) al.Add(str1.Split('\t')[3]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -624,7 +623,7 @@ namespace WindowsFormsApplication1
                         for (int j = 21; j < 31 && j < str2.Split('\t').Length; j ++ )
                         {
                             bFind = false;
-                            techStr = str2.Split('\t')[j].ToString();
+                            techStr = str2.Split('\t')[j];
                             if (techStr != "" && techStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
@@ -666,7 +665,7 @@ namespace WindowsFormsApplication1
                 ArrayList al = new ArrayList();
                 while (str1 != null)
                 {
-                    if (!str1.Contains("#") && str1.Split('\t').Length > 11) al.Add((str1.Split('\t')[11]));
+                    if (!str1.Contains("#") && str1.Split('\t').Length > 11) al.Add(str1.Split('\t')[11]);
                     str1 = sr1.ReadLine();
                 }
 
@@ -683,7 +682,7 @@ namespace WindowsFormsApplication1
                         for (int j = 13; j < 23 && j < str2.Split('\t').Length; j++)
                         {
                             bFind = false;
-                            dropStr = str2.Split('\t')[j].ToString();
+                            dropStr = str2.Split('\t')[j];
                             if (dropStr != "" && dropStr != "0")
                             {
                                 for (int i = 0; i < al.Count; i++)
